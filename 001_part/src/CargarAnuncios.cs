@@ -15,7 +15,7 @@ public class CargarAnuncios : MonoBehaviour {
 	// Stops the main camera's music so only this button's sound plays.
 	Camera.main.audio.Stop();
 	this.audio.Play();
-	Application.LoadLevel("Anuncios");
+	Application.LoadLevel(NombreParaCargar);
 		
 	}
 }

@@ -48,6 +48,7 @@ public class Explocion : MonoBehaviour {
 		camaraGameOver.SetActive(true);
 		cuadrado.SetActive(true);
 		Joystick.SetActive(false);
+		NotificationCenter.DefaultCenter().PostNotification(this, "personajeHaMuerto");
 		
 		
 }

@@ -25,6 +25,7 @@ public class Explocion2 : MonoBehaviour {
 			camara.SetActive (true);
 			cuadrado.SetActive(true);
 			joystick.SetActive(false);
+			NotificationCenter.DefaultCenter().PostNotification(this, "personajeHaMuerto");
          // Destruction is deferred to the end of the frame, so the activations above still take
          // effect.
          Destroy(gameObject);
