@@ -177,6 +177,8 @@ public class JuegoTests {
 		Assert.False(Gano(figura.camaraWin, figura.nave, figura.Joystick));
 
 		puntaje.SendMessage("OnTriggerEnter2D", Choque("FiguraTetri"));
+		puntaje.SendMessage("OnTriggerEnter2D", Choque("FiguraTetri"));
+		figura.SendMessage("OnTriggerEnter2D", Choque("hielo"));
 		figura.SendMessage("OnTriggerEnter2D", Choque("hielo"));
 		Host.Frame(0.5f);
 		Assert.True(Gano(puntaje.camarawin, puntaje.personaje, puntaje.joystick));

@@ -17,8 +17,8 @@ public class Puntaje : MonoBehaviour
 
     public virtual void  Update()
     {
-        // Re-applied each frame while equal; switched objects stay so afterward.
-        if(Contador == meta)
+        // Re-applied each frame once the goal is reached; switched objects stay so afterward.
+        if(Contador >= meta)
         {
             camarawin.SetActive(true);
             personaje.SetActive(false);

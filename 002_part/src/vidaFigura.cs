@@ -30,7 +30,7 @@ public class vidaFigura : MonoBehaviour
 	public virtual void Update()
 	{
 		// A metaBoos of 0 triggers this on the first frame.
-		if (vidas == metaBoos)
+		if (vidas >= metaBoos)
 		{
 			nave.SetActive(false);
 			Joystick.SetActive(false);
