@@ -39,7 +39,7 @@ public class Animaciones : MonoBehaviour {
 		
 		anim.SetBool("ataque",h);
 		
-		GameObject instance  = (GameObject)Instantiate(hielo, transform.position, Quaternion.identity);
+		Instantiate(hielo, transform.position, Quaternion.identity);
 		AudioSource.PlayClipAtPoint(itemSoundClip, Camera.main.transform.position, itemSoundVolume);
     
 	}

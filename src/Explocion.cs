@@ -42,7 +42,7 @@ public class Explocion : MonoBehaviour {
     if(collider.tag == "hielo")
 {
 			AudioSource.PlayClipAtPoint(itemSoundClip, Camera.main.transform.position, itemSoundVolume);
-        GameObject instance = (GameObject)Instantiate(explocion, transform.position, Quaternion.identity);
+        Instantiate(explocion, transform.position, Quaternion.identity);
         Destroy(gameObject);
 		
 		camaraGameOver.SetActive(true);

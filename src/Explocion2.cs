@@ -21,7 +21,7 @@ public class Explocion2 : MonoBehaviour {
      if(collider.tag == "hielo")
 	{
 			AudioSource.PlayClipAtPoint(itemSoundClip, Camera.main.transform.position, itemSoundVolume);
-         GameObject instance = (GameObject)Instantiate(explocion, transform.position, Quaternion.identity);
+         Instantiate(explocion, transform.position, Quaternion.identity);
 			camara.SetActive (true);
 			cuadrado.SetActive(true);
 			joystick.SetActive(false);

@@ -20,7 +20,7 @@ public class ExplocionPuntas : MonoBehaviour {
 	{
 			NotificationCenter.DefaultCenter().PostNotification(this, "IncrementarPuntos", puntosGanados);
         AudioSource.PlayClipAtPoint(itemSoundClip, Camera.main.transform.position, itemSoundVolume);
-         GameObject instance = (GameObject)Instantiate(explocion, transform.position, Quaternion.identity);
+         Instantiate(explocion, transform.position, Quaternion.identity);
 	}
 		// Any trigger destroys this object, but points and the explosion come only from ice.
 		Destroy(gameObject);

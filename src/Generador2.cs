@@ -19,7 +19,7 @@ public class Generador2 : MonoBehaviour {
 	void generar(){
 		// obj must hold at least one prefab. The integer Random.Range excludes its max, so every
 		// index can be chosen.
-		GameObject instance = (GameObject)Instantiate(obj[Random.Range(0,obj.Length)], transform.position, Quaternion.identity);
+		Instantiate(obj[Random.Range(0,obj.Length)], transform.position, Quaternion.identity);
 		// Reschedules itself until the object is destroyed.
 		Invoke ("generar", Random.Range(tiempoMin,tiempoMax));
 	}
