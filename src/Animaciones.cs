@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Animaciones : MonoBehaviour {
 	public Animator  anim;
-	private bool h;
+	private bool ataque;
 		
 	int valor;
 	public float tiempo;
@@ -24,9 +24,9 @@ public class Animaciones : MonoBehaviour {
 		
 		// The attack flag clears once tiempo passes 0.2. At 0.8 per second that is 0.25 seconds.
 		if(tiempo>0.2f){
-			h = false;
+			ataque = false;
 			
-			anim.SetBool("ataque",h);
+			anim.SetBool("ataque",ataque);
 		}
 		
 	}
@@ -35,9 +35,9 @@ public class Animaciones : MonoBehaviour {
 		
 		// Each tap restarts the attack window, so rapid taps keep the animation on.
 		tiempo = 0f;	
-		h = true;
+		ataque = true;
 		
-		anim.SetBool("ataque",h);
+		anim.SetBool("ataque",ataque);
 		
 		Instantiate(hielo, transform.position, Quaternion.identity);
 		AudioSource.PlayClipAtPoint(itemSoundClip, Camera.main.transform.position, itemSoundVolume);
